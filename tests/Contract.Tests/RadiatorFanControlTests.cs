@@ -59,6 +59,24 @@ namespace Contract.Tests
         }
 
         [Fact]
+        public void EqualsComparesValues()
+        {
+            var fan = new RadiatorFanControl();
+            foreach (var same in new[] { new RadiatorFanControl(), new RadiatorFanControl(fan), fan.Clone() })
+            {
+                Assert.True(fan.Equals(same));
+                Assert.Equal(fan.GetHashCode(), same.GetHashCode());
+            }
+
+            Assert.False(fan.Equals(new RadiatorFanControl { Mode = FanMode.Silent }));
+            var other = new RadiatorFanControl(fan);
+            other.CustomSettingList.Add(new CustomSettings());
+            Assert.False(fan.Equals(other));
+            Assert.False(fan.Equals(null));
+            Assert.False(fan.Equals("RadiatorFanControl"));
+        }
+
+        [Fact]
         public void ToStringShowsFeatureAndMode()
         {
             var text = Custom().ToString();

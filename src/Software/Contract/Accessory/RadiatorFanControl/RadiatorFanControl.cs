@@ -2,6 +2,7 @@ namespace Contract.Accessory.RadiatorFanControlLib
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     using Common;
@@ -144,7 +145,7 @@ namespace Contract.Accessory.RadiatorFanControlLib
             hash = (hash * 87) + Feature.GetHashCode();
             hash = (hash * 87) + Profile.GetHashCode();
             hash = (hash * 87) + Mode.GetHashCode();
-            hash = (hash * 87) + CustomSettingList.GetHashCode();
+            hash = (hash * 87) + CustomSettingList.Count;
             return hash;
         }
 
@@ -174,7 +175,7 @@ namespace Contract.Accessory.RadiatorFanControlLib
             if (other != null && Feature.Equals(other.Feature)
                 && Profile.Equals(other.Profile)
                 && Mode.Equals(other.Mode)
-                && CustomSettingList.Equals(other.CustomSettingList))
+                && CustomSettingList.SequenceEqual(other.CustomSettingList))
             {
                 return true;
             }
