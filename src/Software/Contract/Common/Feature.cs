@@ -42,7 +42,12 @@ namespace Contract.Common
         public override bool Equals(object obj)
         {
             var other = obj as Feature;
-            return other != null && Name == other.Name && Id == other.Id;
+            if (other == null)
+            {
+                return false;
+            }
+
+            return Name == other.Name && Id == other.Id;
         }
 
         /// <summary>

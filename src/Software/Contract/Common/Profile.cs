@@ -33,7 +33,12 @@ namespace Contract.Common
         public override bool Equals(object obj)
         {
             var other = obj as Profile;
-            return other != null && Equals(Device, other.Device);
+            if (other == null)
+            {
+                return false;
+            }
+
+            return Equals(Device, other.Device);
         }
 
         /// <summary>
