@@ -93,6 +93,7 @@ namespace Contract.Tests
             stream.Position = 0;
             var back = (RadiatorFanControl)serializer.ReadObject(stream);
             Assert.Equal(FanMode.Custom, back.Mode);
+            Assert.Equal(new RadiatorFanControl().Feature, back.Feature);
             Assert.NotNull(back.Device);
             Assert.Equal(2, back.CustomSettingList.Count);
         }

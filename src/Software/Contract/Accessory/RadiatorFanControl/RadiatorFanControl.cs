@@ -27,7 +27,7 @@ namespace Contract.Accessory.RadiatorFanControlLib
         /// </summary>
         public static readonly Guid _id = Guid.Parse("27838D6A-AD1B-40D7-93C2-0DAEC88E10B7");
         
-        private readonly Common.Feature _feature;
+        private Common.Feature _feature;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="RadiatorFanControl"/> class.
@@ -42,6 +42,16 @@ namespace Contract.Accessory.RadiatorFanControlLib
             CustomSettingList = new List<CustomSettings>();
         }
 
+
+        /// <summary>
+        /// Sets the feature before data contract deserialization, which skips the constructor.
+        /// </summary>
+        /// <param name="context">The streaming context.</param>
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            _feature = new Common.Feature { Name = _name, Id = _id };
+        }
 
         /// <summary>
         /// Clone for ICloneable.
