@@ -199,7 +199,7 @@ namespace Contract.Accessory.RadiatorFanControlLib
         /// <returns>String containing class values.</returns>
         public override string ToString()
         {
-            return "" + Feature+Environment.NewLine
+            return Feature + Environment.NewLine
                 + Profile+Environment.NewLine
                 + "Mode: "+ Mode+Environment.NewLine
                 + "Custom Settings List: "+ CustomSettingList;
